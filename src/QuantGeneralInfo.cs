@@ -1878,6 +1878,7 @@ namespace QuantFileFormat
                 // This setter sets HasChanged, so a new equation marks the method for saving.
                 if (!m_InsightPostEquation.Equals(value))
                 {
+                    StartChange();
                     m_InsightPostEquation = value;
                     HasChanged = true;
                     EndChange();
