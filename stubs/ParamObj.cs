@@ -150,9 +150,10 @@ namespace ParamObj
 				{
 					element.SetAttribute("Lengths", string.Join(",", Enumerable.Range(0, array.Rank).Select(array.GetLength)));
 				}
+				Type itemType = ItemType(value.GetType());
 				foreach (object item in (IEnumerable)value)
 				{
-					element.AppendChild(WriteValue(xmlDocument, "Item", item, ItemType(value.GetType())));
+					element.AppendChild(WriteValue(xmlDocument, "Item", item, itemType));
 				}
 			}
 			return element;
@@ -183,11 +184,12 @@ namespace ParamObj
 			{
 				return Convert.ChangeType(element.InnerText, type, CultureInfo.InvariantCulture);
 			}
-			IEnumerable<object> items = element.ChildNodes.OfType<XmlElement>().Select(item => ReadValue(item, ItemType(type)));
+			Type itemType = ItemType(type);
+			IEnumerable<object> items = element.ChildNodes.OfType<XmlElement>().Select(item => ReadValue(item, itemType));
 			if (type.IsArray)
 			{
 				int[] lengths = element.GetAttribute("Lengths").Split(',').Select(int.Parse).ToArray();
-				Array array = Array.CreateInstance(type.GetElementType(), lengths);
+				Array array = Array.CreateInstance(itemType, lengths);
 				int[] index = new int[lengths.Length];
 				foreach (object item in items)
 				{
