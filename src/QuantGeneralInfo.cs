@@ -246,7 +246,7 @@ namespace QuantFileFormat
                 // This is the pattern every tracked property follows. The change bracket opens
                 // only when the value really differs, so assigning the same value leaves
                 // HasChanged untouched and does not prompt a save.
-                if (!m_MethodFileName.Equals(value))
+                if (m_MethodFileName == null || !m_MethodFileName.Equals(value))
                 {
                     // HasChanged is set between StartChange and EndChange so that listeners
                     // notified at the end of the bracket already see both the new value and the
@@ -268,7 +268,7 @@ namespace QuantFileFormat
             get { return m_MethodName; }
             set
             {
-                if (!m_MethodName.Equals(value))
+                if (m_MethodName == null || !m_MethodName.Equals(value))
                 {
                     StartChange();
                     m_MethodName = value;
@@ -287,7 +287,7 @@ namespace QuantFileFormat
             get { return m_MethodCommand; }
             set
             {
-                if (!m_MethodCommand.Equals(value))
+                if (m_MethodCommand == null || !m_MethodCommand.Equals(value))
                 {
                     StartChange();
                     m_MethodCommand = value;
@@ -326,7 +326,7 @@ namespace QuantFileFormat
             get { return m_MethodTypeDescription; }
             set
             {
-                if (!m_MethodTypeDescription.Equals(value))
+                if (m_MethodTypeDescription == null || !m_MethodTypeDescription.Equals(value))
                 {
                     StartChange();
                     m_MethodTypeDescription = value;
@@ -521,7 +521,7 @@ namespace QuantFileFormat
             get { return m_UserName; }
             set
             {
-                if (!m_UserName.Equals(value))
+                if (m_UserName == null || !m_UserName.Equals(value))
                 {
                     StartChange();
                     m_UserName = value;
@@ -540,7 +540,7 @@ namespace QuantFileFormat
             get { return m_MethodDescription; }
             set
             {
-                if (!m_MethodDescription.Equals(value))
+                if (m_MethodDescription == null || !m_MethodDescription.Equals(value))
                 {
                     StartChange();
                     m_MethodDescription = value;
@@ -700,7 +700,7 @@ namespace QuantFileFormat
             get { return m_UncalibratedReason; }
             set
             {
-                if (!m_UncalibratedReason.Equals(value))
+                if (m_UncalibratedReason == null || !m_UncalibratedReason.Equals(value))
                 {
                     StartChange();
                     m_UncalibratedReason = value;
@@ -1336,7 +1336,7 @@ namespace QuantFileFormat
             get { return m_SampleBaseName; }
             set
             {
-                if (!m_SampleBaseName.Equals(value))
+                if (m_SampleBaseName == null || !m_SampleBaseName.Equals(value))
                 {
                     StartChange();
                     m_SampleBaseName = value;
@@ -1876,7 +1876,7 @@ namespace QuantFileFormat
             set
             {
                 // This setter sets HasChanged, so a new equation marks the method for saving.
-                if (!m_InsightPostEquation.Equals(value))
+                if (m_InsightPostEquation == null || !m_InsightPostEquation.Equals(value))
                 {
                     StartChange();
                     m_InsightPostEquation = value;

@@ -258,10 +258,9 @@ namespace QuantFileFormat
             }
             set
             {
-                // The check calls Equals on the stored string, which starts as "" rather than
-                // null. Assigning null gives a false result from Equals and is recorded as a
-                // change.
-                if (!m_ProcSubtractFile.Equals(value))
+                // The stored string starts as "" but holds null once null is assigned; a null
+                // stored string always counts as a change, as Equals can't be called on it.
+                if (m_ProcSubtractFile == null || !m_ProcSubtractFile.Equals(value))
                 {
                     StartChange();
                     m_ProcSubtractFile = value;

@@ -55,6 +55,15 @@ namespace QuantFileFormat.Tests
 		}
 
 		[Fact]
+		public void AStringClearedToNullCanBeSetAgain()
+		{
+			QuantProcessingInfo processing = new QuantProcessingInfo();
+			processing.ProcSubtractFile = null;
+			processing.ProcSubtractFile = "water.spc";
+			Assert.Equal("water.spc", processing.ProcSubtractFile);
+		}
+
+		[Fact]
 		public void AListIsReplacedOnlyWhenItsEntriesDiffer()
 		{
 			QuantComponent caffeine = new QuantComponent();
