@@ -261,9 +261,11 @@ namespace QuantFileFormat
 		public override XmlElement SaveObject(System.Xml.XmlDocument xmlDocument)
 		{
 			// Conversion runs before the base save writes the XML. It changes the equations in
-			// place, so after a save the in-memory text stays in English until the next load.
+			// place, so they are turned back to the user's locale once the XML is written.
 			ConvertEquationsToEnglishBeforeSave();
-			return base.SaveObject(xmlDocument);
+			XmlElement xmlObj = base.SaveObject(xmlDocument);
+			ConvertEquationsToLocaleAfterLoad();
+			return xmlObj;
 		}
 
 	}

@@ -32,6 +32,9 @@ namespace QuantFileFormat.Tests
 
 				XmlDocument file = MethodFile.Save(method);
 
+				// Saving leaves the equations in the user's locale, so saving again writes the same file.
+				Assert.Equal("MAX(1,5;2)", method.QuantRegions.RegionList[0].RegionCompositeEquation);
+				Assert.Equal(file.OuterXml, MethodFile.Save(method).OuterXml);
 				Assert.Equal(new[] { "(COMP/C/1)*1.5", "C:\\a,b;c" }, file.SelectNodes("//CompositeEquation").Cast<XmlNode>().Select(n => n.InnerText));
 				Assert.Equal(new[] { "MAX(1.5,2)", "2,5" }, file.SelectNodes("//RegionCompositeEquation").Cast<XmlNode>().Select(n => n.InnerText));
 				UVQuantParamObject loaded = MethodFile.Load(file);
