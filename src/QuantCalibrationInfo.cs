@@ -51,17 +51,13 @@ namespace QuantFileFormat
 		//-----------------------------------------------------------
 		List<double[,]> m_PArrayList = new List<double[,]>();
 		/// <summary>
-		/// These lists are created once, here. The P, S, T and B list setters clear and refill the
-		/// same instances rather than replacing them. The slot getters can therefore test Count
+		/// These lists are created once, here. The P, S, T, B and H list setters clear and refill
+		/// the same instances rather than replacing them. The slot getters can therefore test Count
 		/// directly.
 		/// </summary>
 		List<double[,]> m_SArrayList = new List<double[,]>();
 		List<double[,]> m_TArrayList = new List<double[,]>();
 		List<double[,]> m_BArrayList = new List<double[,]>();
-		/// <summary>
-		/// Unlike the other archive lists, this field is reassigned by the HArrayList setter. After
-		/// that it holds the caller's own list instance, not the one created here.
-		/// </summary>
 		List<double[,]> m_HArrayList = new List<double[,]>();
 		bool m_DoingCalibration;
 
@@ -456,11 +452,9 @@ namespace QuantFileFormat
 		//-----------------------------
 		public List<double[,]> HArrayList
 		{get{return m_HArrayList;}
-			// Unlike the P, S, T and B list setters, this setter replaces the field with the
-			// caller's list instead of copying into the existing one. The caller and this object
-			// then share one list, so later edits through either reference reach the archive with
-			// HasChanged left untouched. Entries past index 1 have no slot property.
-			set{StartChange(); m_HArrayList = value; HasChanged = true; EndChange();}}
+			// The H list setter uses the same clear-and-copy as PArrayList. The existing instance
+			// is kept and value must not be null. Entries past index 1 have no slot property.
+			set{StartChange(); m_HArrayList.Clear(); foreach (double[,] HArray in value) {m_HArrayList.Add(HArray);}HasChanged = true; EndChange();}}
 		/// <summary>
 		/// Only two H slots exist, 000 and 001. They follow the same append, replace or ignore rule
 		/// as the P slots.
