@@ -61,9 +61,8 @@ namespace QuantFileFormat
             // reports 0 the new instance is not stored and the old list stays in place.
             set 
             { 
-                // If a null list was stored earlier, this call throws a NullReferenceException
-                // before any comparison, so a null list can be set once but not replaced.
-                if (m_ComponentList.CompareTo(value) != 0)
+                // A null list stored earlier is always replaced.
+                if (m_ComponentList == null || m_ComponentList.CompareTo(value) != 0)
                 {
                     StartChange();
                     // The list object is stored by reference, so later edits through the caller's
