@@ -245,7 +245,8 @@ namespace QuantFileFormat
             {
                 // This is the pattern every tracked property follows. The change bracket opens
                 // only when the value really differs, so assigning the same value leaves
-                // HasChanged untouched and does not prompt a save.
+                // HasChanged untouched and does not prompt a save. A null stored string, which
+                // Equals can't be called on, always counts as a change.
                 if (m_MethodFileName == null || !m_MethodFileName.Equals(value))
                 {
                     // HasChanged is set between StartChange and EndChange so that listeners
