@@ -183,8 +183,7 @@ namespace QuantFileFormat
 					// must not go through the locale conversion.
 					if (comp.CompositeType != (int)CompositeTypes.ResultPath)
 					{
-						string tempString = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToEnglishBeforeSave(comp.CompositeEquation);
-						comp.CompositeEquation = tempString;
+						comp.CompositeEquation = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToEnglishBeforeSave(comp.CompositeEquation);
 					}
 				}
 			}
@@ -203,8 +202,7 @@ namespace QuantFileFormat
 					QuantRegion reg = this.QuantRegions.RegionList[0];
 					if (reg != null)
 					{
-						string temp = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToEnglishBeforeSave(reg.RegionCompositeEquation);
-						reg.RegionCompositeEquation = temp;
+						reg.RegionCompositeEquation = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToEnglishBeforeSave(reg.RegionCompositeEquation);
 					}
 				}
 			}
@@ -222,8 +220,7 @@ namespace QuantFileFormat
 					//Convert the composite equations:
 					if (comp.CompositeType != (int)CompositeTypes.ResultPath)
 					{
-						string temp = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToLocaleAfterLoad(comp.CompositeEquation);
-						comp.CompositeEquation = temp;
+						comp.CompositeEquation = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToLocaleAfterLoad(comp.CompositeEquation);
 					}
 				}
 			}
@@ -242,8 +239,7 @@ namespace QuantFileFormat
 					QuantRegion reg = this.QuantRegions.RegionList[0];
 					if (reg != null)
 					{
-						string temp = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToLocaleAfterLoad(reg.RegionCompositeEquation);
-						reg.RegionCompositeEquation = temp;
+						reg.RegionCompositeEquation = NorleriaUtilities.NorleriaGlobalization.ConvertEquationToLocaleAfterLoad(reg.RegionCompositeEquation);
 					}
 				}
 			}
