@@ -1602,8 +1602,7 @@ namespace QuantFileFormat
                 // An empty list clears all stored answers and still counts as a change.
                 for (int ii = 0; ii < value.Count; ii++)
                 {
-                    MeasurementAnswers _answer = value[ii];
-                    m_AnswerList.Add(_answer);
+                    m_AnswerList.Add(value[ii]);
                 }
                 HasChanged = true;
                 EndChange();
