@@ -200,12 +200,12 @@ namespace QuantFileFormat
         int m_FRatioAsUncertainty = 0;
 
         //Report Prefernces
-        int m_DecimalSeparator = (int)'.';  //The character to use as the decimal point in the results report 
+        int m_DecimalSeparator = '.';  //The character to use as the decimal point in the results report 
         /// <summary>
         /// A comma as item separator conflicts with a comma decimal point, so the two values are
         /// kept distinct.
         /// </summary>
-        int m_ItemSeparator = (int)',';  //The character to use as the item separator in the results report
+        int m_ItemSeparator = ',';  //The character to use as the item separator in the results report
         int m_SaveTextReport = 0;  //The user's preference for yes/no for saving the text report
 
         // epi variables
