@@ -8,10 +8,10 @@ namespace QuantFileFormat
 	/// <summary>
 	/// Holds the calibration results of a quantitative model as ParamObject parameters. Every
 	/// setter wraps its write in StartChange() and EndChange() and sets HasChanged between them. A
-	/// new member has to follow the same pattern for its changes to be tracked. Matrices, factor
-	/// arrays and lists are stored and returned by reference, never copied. Changing their elements
-	/// in place therefore leaves HasChanged untouched. Only a new assignment through a setter is
-	/// recorded.
+	/// new member has to follow the same pattern for its changes to be tracked. Matrices and factor
+	/// arrays are stored and returned by reference, never copied, and the archive lists are returned
+	/// by reference. Changing their elements in place therefore leaves HasChanged untouched. Only a
+	/// new assignment through a setter is recorded.
 	/// </summary>
 	public class QuantCalibrationInfo : ParamObject
 	{
